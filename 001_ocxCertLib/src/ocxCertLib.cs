@@ -385,6 +385,38 @@ public interface _DocxCert
 }
 
 /// <summary>
+/// The control's event dispinterface. Its GUID is the one _DocxCertEvents_EventProvider.Init asks
+/// FindConnectionPoint for. The control raises no events, so it has no members.
+/// </summary>
+[System.Runtime.InteropServices.ComImport()]
+[System.Runtime.InteropServices.Guid("07BC18CE-2F36-447E-9B33-7FE985D4E7DA")]
+[System.Runtime.InteropServices.TypeLibType((short)4096)]
+[System.Runtime.InteropServices.InterfaceType((short)2)]
+public interface _DocxCertEvents
+{
+}
+
+/// <summary>
+/// Ties the event dispinterface to the provider that connects it to the control's connection point.
+/// </summary>
+[System.Runtime.InteropServices.ComEventInterface(typeof(_DocxCertEvents), typeof(_DocxCertEvents_EventProvider))]
+[System.Runtime.InteropServices.TypeLibType((short)16)]
+[System.Runtime.InteropServices.ComVisible(false)]
+public interface _DocxCertEvents_Event
+{
+}
+
+/// <summary>
+/// The coclass interface: _DocxCert's methods and the events, created as ocxCertClass.
+/// </summary>
+[System.Runtime.InteropServices.ComImport()]
+[System.Runtime.InteropServices.Guid("C07AF4B6-0B25-4372-A58D-526EDAF9A05A")]
+[System.Runtime.InteropServices.CoClass(typeof(ocxCertClass))]
+public interface ocxCert : _DocxCert, _DocxCertEvents_Event
+{
+}
+
+/// <summary>
 /// Hidden from type-library browsers and given no class interface, so COM clients see this object
 /// only through the event interface it implements.
 /// </summary>
@@ -449,6 +481,27 @@ internal sealed partial class _DocxCertEvents_EventProvider : _DocxCertEvents_Ev
         this.Finalize();
         // Comes after the cleanup, so if the cleanup throws, the finalizer is still registered.
         System.GC.SuppressFinalize(this);
+    }
+
+    /// <summary>
+    /// The teardown: unadvises every sink by its cookie and releases the connection point, under a
+    /// lock on the provider. Nothing to do when Init never ran.
+    /// </summary>
+    public void Finalize()
+    {
+        lock (this)
+        {
+            if (this.m_ConnectionPoint == null)
+            {
+                return;
+            }
+            foreach (_DocxCertEvents_SinkHelper sink in this.m_aEventSinkHelpers)
+            {
+                this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+            }
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+            this.m_ConnectionPoint = null;
+        }
     }
 }
 }
