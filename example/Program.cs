@@ -1,6 +1,7 @@
 // A caller's first look at a key: Example.exe <key folder> <PIN> <text to sign>
 using System;
 using AxocxCertLib;
+using AxocxKeyLib;
 using Stubs;
 
 static class Program
@@ -10,7 +11,9 @@ static class Program
     {
         UKey key = new UKey(args[0]);
         AxocxCert cert = new AxocxCert();
+        AxocxKey keyControl = new AxocxKey();
         ActiveX.Attach(cert, key);
+        ActiveX.Attach(keyControl, key);
 
         Console.WriteLine("Login: " + cert.Login(args[1]));
         int count = cert.GetMyCertCount();
@@ -23,5 +26,9 @@ static class Program
         Console.WriteLine("Signature of \"" + args[2] + "\": " + signature);
         Console.WriteLine("VerifyData on that text: " + cert.VerifyData(signature, args[2]));
         Console.WriteLine("VerifyData on a changed text: " + cert.VerifyData(signature, args[2] + "."));
+
+        Console.WriteLine("IsUKIn: " + keyControl.IsUKIn());
+        Console.WriteLine("GetID: " + keyControl.GetID());
+        Console.WriteLine("GetKeyInfo: " + keyControl.GetKeyInfo());
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the USB key and the certificate control in front of it (ocxCertLib._DocxCert). The key is a folder: its *.pfx
+// Stand-in for the USB key and the two ActiveX controls in front of it, the certificate control
+// (ocxCertLib._DocxCert) and the key control (ocxKeyLib.IocxKey). The key is a folder: its *.pfx
 // files (no password) are its certificates in file-name order, "pin" holds its PIN and "crl" the
 // serial numbers revoked, one a line. Seals and named data are kept in memory. The crypto is .NET's
 // own; strings are UTF-8 and binary results Base64. A call that cannot do its work returns "",
@@ -7,7 +8,9 @@ namespace Stubs
 {
     using System;
     using System.Collections.Generic;
+    using System.Diagnostics;
     using System.Drawing;
+    using System.Drawing.Imaging;
     using System.IO;
     using System.Linq;
     using System.Numerics;
@@ -16,17 +19,25 @@ namespace Stubs
     using System.Security.Cryptography.X509Certificates;
     using System.Text;
     using System.Windows.Forms;
+    using System.Xml.Linq;
 
-    public class UKey : ocxCertLib._DocxCert
+    public class UKey : ocxCertLib._DocxCert, ocxKeyLib.IocxKey
     {
+        private readonly string folder;
+        private readonly string id;
         private readonly string pin;
         private readonly HashSet<string> revoked;
 
+        /// <summary>
+        /// The certificates and, at the same index, the names of their pfx files (the containers).
+        /// </summary>
         private readonly List<X509Certificate2> certs = new List<X509Certificate2>();
+        private readonly List<string> containers = new List<string>();
 
         private readonly List<string> seals = new List<string>();
         private readonly Dictionary<string, string> privateData = new Dictionary<string, string>();
         private readonly Dictionary<string, string> publicData = new Dictionary<string, string>();
+        private string gb38540Seal = "";
         private bool loggedIn;
         private int currCert = -1;
 
@@ -37,17 +48,20 @@ namespace Stubs
 
         public UKey(string folder)
         {
+            this.folder = Path.GetFullPath(folder);
+            id = new DirectoryInfo(this.folder).Name;
             pin = File.ReadAllLines(Path.Combine(folder, "pin"))[0];
             revoked = new HashSet<string>(File.ReadAllLines(Path.Combine(folder, "crl")).Select(sn => sn.Trim().ToUpperInvariant()));
             foreach (string pfx in Directory.GetFiles(folder, "*.pfx").OrderBy(f => f, StringComparer.Ordinal))
             {
                 certs.Add(new X509Certificate2(pfx, "", X509KeyStorageFlags.Exportable));
+                containers.Add(Path.GetFileNameWithoutExtension(pfx));
             }
         }
 
         public void AboutBox()
         {
-            MessageBox.Show("UKey: the stand-in for the USB key and its certificate control.", "About UKey");
+            MessageBox.Show("UKey: the stand-in for the USB key and its certificate and key controls.", "About UKey");
         }
 
         // Certificates
@@ -313,6 +327,16 @@ namespace Stubs
             return seals.FirstOrDefault() ?? "";
         }
 
+        public uint GetSealCount()
+        {
+            return (uint)seals.Count;
+        }
+
+        public string ReadSealData()
+        {
+            return string.Join("\n", seals);
+        }
+
         public string MakeSeal(string sData)
         {
             return Quietly(() => seals[0] + "," + Sign(certs[0], sData, false));
@@ -384,6 +408,7 @@ namespace Stubs
             RemoveAllData();
             RemoveAllSeal();
             certs.Clear();
+            containers.Clear();
             return true;
         }
 
@@ -395,9 +420,146 @@ namespace Stubs
             return loggedIn ? 0 : 1;
         }
 
+        uint ocxKeyLib.IocxKey.Login(string sPin)
+        {
+            return (uint)Login(sPin);
+        }
+
         public void Logout()
         {
             loggedIn = false;
+        }
+
+        public uint IsUKIn()
+        {
+            return Directory.Exists(folder) ? 1u : 0u;
+        }
+
+        public string GetID()
+        {
+            return IsUKIn() == 1 ? id : "";
+        }
+
+        public string GetID_NoMsg()
+        {
+            return GetID();
+        }
+
+        public string GetKeyInfo()
+        {
+            return IsUKIn() == 1 ? string.Format("ID={0};CertCount={1};SealCount={2}", id, certs.Count, seals.Count) : "";
+        }
+
+        // GB/T 38540 seals: "0" for success, else the reason.
+
+        public string GM38540_MakeSeal(string sGB38540Seal)
+        {
+            return Reason(() =>
+            {
+                Convert.FromBase64String(sGB38540Seal);
+                gb38540Seal = sGB38540Seal;
+                return "0";
+            });
+        }
+
+        public string GM38540_GetKeySeal()
+        {
+            return gb38540Seal;
+        }
+
+        public string GM38540_ClearSeal()
+        {
+            gb38540Seal = "";
+            return "0";
+        }
+
+        public string GM38540_ExportOldSealGIF()
+        {
+            return Quietly(() =>
+            {
+                using (Image image = Picture(seals[0]))
+                using (MemoryStream gif = new MemoryStream())
+                {
+                    image.Save(gif, ImageFormat.Gif);
+                    return Convert.ToBase64String(gif.ToArray());
+                }
+            });
+        }
+
+        // The device library calls: each needs gMDll to name a file; "0" for success, else the
+        // reason.
+
+        public string GM_GetFileVer(string gMDll)
+        {
+            return Device(gMDll, () => FileVersionInfo.GetVersionInfo(gMDll).FileVersion ?? "");
+        }
+
+        public string GM_Login(string gMDll, string pIN)
+        {
+            return Device(gMDll, () => Unlock(pIN));
+        }
+
+        public string GM_GetKeyInfo(string gMDll)
+        {
+            return Device(gMDll, GetKeyInfo);
+        }
+
+        public string GM_SlotEvent(string gMDll, uint wnd)
+        {
+            return Device(gMDll, () => IsUKIn().ToString());
+        }
+
+        public string GM_ExportSeal(string gMDll, string pIN)
+        {
+            return Device(gMDll, () =>
+            {
+                Unlock(pIN);
+                return ExportSeal();
+            });
+        }
+
+        public string GM_MakeSeal(string sXml)
+        {
+            return Reason(() => ImportSeal(XDocument.Parse(sXml).Descendants("image").First().Value) ? "0" : "The image element holds no image.");
+        }
+
+        public string GM_WritePubFile(string gMDll, string fileName, string data, string appName, bool bFailIfExists, bool bNeedDecodeBase64)
+        {
+            return Device(gMDll, () =>
+            {
+                string text = bNeedDecodeBase64 ? Encoding.UTF8.GetString(Convert.FromBase64String(data)) : data;
+                return Write(publicData, appName + "/" + fileName, bFailIfExists, text) ? "0" : "The file is there already: " + fileName;
+            });
+        }
+
+        public string GM_DeleteFile(string gMDll, string fileName, string pIN)
+        {
+            return Device(gMDll, () =>
+            {
+                Unlock(pIN);
+                string[] names = publicData.Keys.Where(n => n == fileName || n.EndsWith("/" + fileName)).ToArray();
+                foreach (string name in names)
+                {
+                    publicData.Remove(name);
+                }
+                return names.Length > 0 ? "0" : "No such file: " + fileName;
+            });
+        }
+
+        public string GM_DeleteCertContainer(string gMDll, string containerName, string pIN)
+        {
+            return Device(gMDll, () =>
+            {
+                Unlock(pIN);
+                int i = containers.IndexOf(containerName);
+                if (i < 0)
+                {
+                    return "No such container: " + containerName;
+                }
+                certs.RemoveAt(i);
+                containers.RemoveAt(i);
+                return "0";
+            });
         }
 
         // Helpers
@@ -414,6 +576,21 @@ namespace Stubs
             catch (Exception)
             {
                 return "";
+            }
+        }
+
+        /// <summary>
+        /// The result of work, or the reason it failed.
+        /// </summary>
+        private static string Reason(Func<string> work)
+        {
+            try
+            {
+                return work();
+            }
+            catch (Exception e)
+            {
+                return e.Message;
             }
         }
 
@@ -435,6 +612,16 @@ namespace Stubs
                 desc = e.Message;
                 return "";
             }
+        }
+
+        private static string Device(string gMDll, Func<string> work)
+        {
+            return Reason(() => File.Exists(gMDll) ? work() : throw new FileNotFoundException("No device library at " + gMDll));
+        }
+
+        private string Unlock(string pIN)
+        {
+            return Login(pIN) == 0 ? "0" : throw new UnauthorizedAccessException("Wrong PIN.");
         }
 
         private void NeedLogin()

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AxocxCertLib;
+using AxocxKeyLib;
 using Stubs;
 
 // Windows Forms controls are made and driven from one thread at a time.
@@ -31,6 +32,13 @@ static class Key
         AxocxCert cert = Cert(new UKey(Folder));
         cert.Login(Pin);
         return cert;
+    }
+
+    public static AxocxKey Control(UKey key)
+    {
+        AxocxKey control = new AxocxKey();
+        ActiveX.Attach(control, key);
+        return control;
     }
 
     /// <summary>
