@@ -229,7 +229,7 @@ namespace Stubs
 
         public string DE_GetHead(string data)
         {
-            return data.Split(',')[0];
+            return Quietly(() => data.Split(',')[0]);
         }
 
         public string De_DecryptHead(string data)
