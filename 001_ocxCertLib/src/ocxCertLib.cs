@@ -478,16 +478,25 @@ internal sealed partial class _DocxCertEvents_EventProvider : _DocxCertEvents_Ev
     /// </summary>
     public void Dispose()
     {
-        this.Finalize();
+        this.Cleanup();
         // Comes after the cleanup, so if the cleanup throws, the finalizer is still registered.
         System.GC.SuppressFinalize(this);
+    }
+
+    /// <summary>
+    /// The finalizer runs the same teardown for a provider that was never disposed. C# lets no code
+    /// call a finalizer, so Dispose and this one share Cleanup.
+    /// </summary>
+    ~_DocxCertEvents_EventProvider()
+    {
+        this.Cleanup();
     }
 
     /// <summary>
     /// The teardown: unadvises every sink by its cookie and releases the connection point, under a
     /// lock on the provider. Nothing to do when Init never ran.
     /// </summary>
-    public void Finalize()
+    private void Cleanup()
     {
         lock (this)
         {
