@@ -8,8 +8,8 @@ namespace ocxKeyLib
 [System.Runtime.InteropServices.ComImport()]
 // The key control's own IID is in no file here, so this GUID is one of this interface's own.
 [System.Runtime.InteropServices.Guid("839F9F38-66C3-40FE-A45E-87C5B0550AC8")]
-[System.Runtime.InteropServices.TypeLibType((short)4096)]
-[System.Runtime.InteropServices.InterfaceType((short)2)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 public interface IocxKey
 {
     // Methods:

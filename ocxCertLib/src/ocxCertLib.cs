@@ -2,14 +2,14 @@ namespace ocxCertLib
 {
 
 /// <summary>
-/// Bound late through IDispatch (interface type 2, dispatchable flag 4096), so each call is matched
+/// Bound late through IDispatch (InterfaceIsIDispatch, FDispatchable), so each call is matched
 /// to the component by its DispId, not by member order. Members can be reordered freely, but
 /// changing a DispId sends calls to a different method.
 /// </summary>
 [System.Runtime.InteropServices.ComImport()]
 [System.Runtime.InteropServices.Guid("C07AF4B6-0B25-4372-A58D-526EDAF9A05A")]
-[System.Runtime.InteropServices.TypeLibType((short)4096)]
-[System.Runtime.InteropServices.InterfaceType((short)2)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 public interface _DocxCert
 {
     // Methods:
@@ -390,8 +390,8 @@ public interface _DocxCert
 /// </summary>
 [System.Runtime.InteropServices.ComImport()]
 [System.Runtime.InteropServices.Guid("07BC18CE-2F36-447E-9B33-7FE985D4E7DA")]
-[System.Runtime.InteropServices.TypeLibType((short)4096)]
-[System.Runtime.InteropServices.InterfaceType((short)2)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 public interface _DocxCertEvents
 {
 }
@@ -400,7 +400,7 @@ public interface _DocxCertEvents
 /// Ties the event dispinterface to the provider that connects it to the control's connection point.
 /// </summary>
 [System.Runtime.InteropServices.ComEventInterface(typeof(_DocxCertEvents), typeof(_DocxCertEvents_EventProvider))]
-[System.Runtime.InteropServices.TypeLibType((short)16)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 [System.Runtime.InteropServices.ComVisible(false)]
 public interface _DocxCertEvents_Event
 {
