@@ -457,7 +457,7 @@ internal sealed partial class _DocxCertEvents_EventProvider : _DocxCertEvents_Ev
         // container does not know makes this fail, and no connection point is stored.
         this.m_ConnectionPointContainer.FindConnectionPoint(ref g1, out pCPOutVal);
         // Kept for later Advise and Unadvise calls on the sinks held in the list.
-        this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCPOutVal));
+        this.m_ConnectionPoint = pCPOutVal;
         // Created after the connection point is found, so a failed lookup leaves no list behind.
         this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
