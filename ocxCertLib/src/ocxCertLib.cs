@@ -452,10 +452,10 @@ internal sealed partial class _DocxCertEvents_EventProvider : _DocxCertEvents_Ev
         System.Runtime.InteropServices.ComTypes.IConnectionPoint pCPOutVal = null;
         // The event interface's GUID as raw bytes in System.Guid byte order. It must name the same
         // interface as the component's event source, or FindConnectionPoint will not return it.
-        System.Guid g1 = new System.Guid(new byte[] { 206, 24, 188, 7, 54, 47, 126, 68, 155, 51, 127, 233, 133, 212, 231, 218 });
+        System.Guid eventsGuid = new System.Guid(new byte[] { 206, 24, 188, 7, 54, 47, 126, 68, 155, 51, 127, 233, 133, 212, 231, 218 });
         // The GUID goes by ref because that is the signature of the COM method. A GUID the
         // container does not know makes this fail, and no connection point is stored.
-        this.m_ConnectionPointContainer.FindConnectionPoint(ref g1, out pCPOutVal);
+        this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out pCPOutVal);
         // Kept for later Advise and Unadvise calls on the sinks held in the list.
         this.m_ConnectionPoint = pCPOutVal;
         // Created after the connection point is found, so a failed lookup leaves no list behind.
